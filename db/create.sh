@@ -8,6 +8,7 @@ su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
 SELECT 'CREATE ROLE mkt LOGIN PASSWORD ''mkt''' WHERE NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'mkt')\gexec
 SELECT 'CREATE DATABASE mkt OWNER mkt' WHERE NOT EXISTS (SELECT FROM pg_database WHERE datname = 'mkt')\gexec
 \c mkt
+SET client_min_messages = warning;
 CREATE EXTENSION IF NOT EXISTS orafce;
 ALTER DATABASE mkt SET search_path = "$user", public, oracle;
 SQL
