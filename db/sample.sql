@@ -27,6 +27,7 @@ INSERT INTO entiredba.bs_module_cfg VALUES
     ('PMG', 'WO Rule', 'Standard', 'Necessary', 'Version'),
     ('PMG', 'WO Rule', 'Standard', 'Necessary', 'Customer'),
     ('PMG', 'WO Rule', 'Standard', 'Necessary', 'P/O'),
+    ('PMG', 'WO Rule', 'Standard', 'Necessary', 'Parent Work order'),
     ('PMG', 'WO Rule', 'Burn-In', 'Necessary', 'Burn In Time'),
     ('PMG', 'WO Rule', 'Burn-In', 'Necessary', 'SOP'),
     ('PMG', 'WO Rule', 'Burn-In', 'Necessary', 'Package Specification'),
