@@ -85,13 +85,13 @@ namespace mPMGWOmaintain
 			this.panel1.Controls.Add(this.btnClose);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.panel1.Name = "panel1";
-			this.panel1.Size = new System.Drawing.Size(484, 31);
+			this.panel1.Size = new System.Drawing.Size(484, 36);
 			this.panel1.TabIndex = 1;
 			this.btnClose.Font = new System.Drawing.Font("微軟正黑體", 9f, System.Drawing.FontStyle.Bold);
 			this.btnClose.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
 			this.btnClose.Location = new System.Drawing.Point(395, 5);
 			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new System.Drawing.Size(79, 22);
+			this.btnClose.Size = new System.Drawing.Size(79, 26);
 			this.btnClose.TabIndex = 1;
 			this.btnClose.Text = "Close";
 			this.btnClose.UseVisualStyleBackColor = true;

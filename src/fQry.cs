@@ -109,13 +109,13 @@ namespace mPMGWOmaintain
 			this.panel1.Controls.Add(this.btnClose);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.panel1.Name = "panel1";
-			this.panel1.Size = new System.Drawing.Size(484, 31);
+			this.panel1.Size = new System.Drawing.Size(484, 36);
 			this.panel1.TabIndex = 1;
 			this.btnOK.Font = new System.Drawing.Font("微軟正黑體", 9f, System.Drawing.FontStyle.Bold);
 			this.btnOK.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
 			this.btnOK.Location = new System.Drawing.Point(310, 5);
 			this.btnOK.Name = "btnOK";
-			this.btnOK.Size = new System.Drawing.Size(79, 22);
+			this.btnOK.Size = new System.Drawing.Size(79, 26);
 			this.btnOK.TabIndex = 0;
 			this.btnOK.Text = "OK";
 			this.btnOK.UseVisualStyleBackColor = true;
@@ -124,7 +124,7 @@ namespace mPMGWOmaintain
 			this.btnClose.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
 			this.btnClose.Location = new System.Drawing.Point(395, 5);
 			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new System.Drawing.Size(79, 22);
+			this.btnClose.Size = new System.Drawing.Size(79, 26);
 			this.btnClose.TabIndex = 1;
 			this.btnClose.Text = "Cancel";
 			this.btnClose.UseVisualStyleBackColor = true;
