@@ -16,7 +16,7 @@ dotnet build tests/mPMGWOmaintain.Tests.csproj -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
 status=0
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/mPMGWOmaintain.Tests.dll >"$out" 2>&1 || status=$?
+timeout 1200 xvfb-run -a mono "$runner" tests/bin/Debug/net48/mPMGWOmaintain.Tests.dll >"$out" 2>&1 || status=$?
 cat "$out"
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out" |
 	{ read total errors failed skipped && echo "tests: $((total - failed - skipped)) passed, $failed failed, $skipped skipped"; }

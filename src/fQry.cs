@@ -22,9 +22,9 @@ namespace mPMGWOmaintain
 
 		private Panel panel1;
 
-		private Button btnOK;
+		protected Button btnOK;
 
-		private Button btnClose;
+		protected Button btnClose;
 
 		private System.ComponentModel.IContainer components = null;
 

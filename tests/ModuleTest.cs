@@ -62,7 +62,12 @@ namespace mPMGWOmaintain.Tests
 		protected T Get<T>(string name, object owner = null)
 		{
 			owner = owner ?? this.Form;
-			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+			Type type = owner.GetType();
+			while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+			{
+				type = type.BaseType;
+			}
+			return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
 
 		protected void Click(string button)
@@ -122,7 +127,8 @@ namespace mPMGWOmaintain.Tests
 				}
 				else
 				{
-					string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+					FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					string text = message == null ? form.Text : (string)message.GetValue(form);
 					this.Messages.Add(text);
 					form.DialogResult = text.EndsWith("?") ? this.Answer : DialogResult.OK;
 				}
