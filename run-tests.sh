@@ -13,7 +13,7 @@ if [ -n "$missing" ]; then
 fi
 db/create.sh
 dotnet build tests/mPMGWOmaintain.Tests.csproj -nologo -v q
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="$(dotnet msbuild tests/mPMGWOmaintain.Tests.csproj -getProperty:NuGetPackageRoot)/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
 status=0
 timeout 1200 xvfb-run -a mono "$runner" tests/bin/Debug/net48/mPMGWOmaintain.Tests.dll >"$out" 2>&1 || status=$?
