@@ -50,7 +50,7 @@ namespace mPMGWOmaintain
 
 		private void Pick(int row)
 		{
-			if (row < 0 || row >= this.dgvData.Rows.Count)
+			if (row < 0)
 			{
 				return;
 			}
