@@ -161,8 +161,10 @@ namespace mPMGWOmaintain
 			this.ActionType = ActionType;
 			this.Userdata = Userdata;
 			// The customer id starts as "0" so the insert always has a CUSTOMERID value even when
-			// no customer is picked. lvSpec.Tag gets the same default in InitializeComponent.
+			// no customer is picked. lvSpec.Tag gets the same default in InitializeComponent. The
+			// part id starts as "0" too, until ChkPN or GetWOData sets it.
 			this.txtCustomer.Tag = "0";
+			this.txtPN.Tag = "0";
 			// The combo lists are filled here, before the form is shown. GetWOData runs later from
 			// Shown and selects entries by their text, so the lists must already be populated by
 			// then.
@@ -182,7 +184,7 @@ namespace mPMGWOmaintain
 		/// <summary>
 		/// Pre-fills the burn-in time from the most recent non-"Initial" order of the same part.
 		/// This only happens when the current rule makes the field required and it still reads "0".
-		/// txtPN.Tag must already hold the part id.
+		/// It reads the part id in txtPN.Tag, "0" until a part is checked, which finds no order.
 		/// </summary>
 		private void GetDefault()
 		{

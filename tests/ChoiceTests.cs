@@ -20,8 +20,10 @@ namespace mPMGWOmaintain.Tests
 			this.Open("Append");
 			this.Select("cmbWORule", "Standard");
 			Assert.Equal(new[] { "txtVersion", "txtRootWO", "txtCustomer", "txtPO" }, this.Required());
+			this.Type("txtBI", "0");
 			this.Select("cmbWORule", "Burn-In");
 			Assert.Equal(new[] { "txtSOP", "txtBI", "lvSpec" }, this.Required());
+			Assert.Equal("0", this.Get<TextBox>("txtBI").Text);
 			Assert.Equal(Color.White, this.Get<Control>("txtVersion").BackColor);
 			this.Select("cmbWORule", "Simple");
 			Assert.Empty(this.Required());
