@@ -393,7 +393,11 @@ namespace mPMGWOmaintain
 			listViewItem.SubItems.Add((datagram[0].Value as DataTable).Rows[0]["innerbox_capa"].ToString());
 			listViewItem.SubItems.Add((datagram[0].Value as DataTable).Rows[0]["carton_capa"].ToString());
 			listViewItem.SubItems.Add((datagram[0].Value as DataTable).Rows[0]["pallet_capa"].ToString());
-			this.lvSpec.Items.Add(listViewItem);
+			// An order without a pack spec gets no row, so a rule that requires one still refuses it.
+			if (listViewItem.Text != "")
+			{
+				this.lvSpec.Items.Add(listViewItem);
+			}
 			this.lvSpec.Tag = (datagram[0].Value as DataTable).Rows[0]["packspecid"].ToString();
 			this.txtCustomer.Text = (datagram[0].Value as DataTable).Rows[0]["customer"].ToString();
 			this.txtCustomer.Tag = (datagram[0].Value as DataTable).Rows[0]["customerid"].ToString();

@@ -41,7 +41,7 @@ namespace mPMGWOmaintain.Tests
 			this.Open("Modify", "WO-0004");
 			Assert.Equal("WO-0004|PN-1000|V1|MB-1|Sample||Simple|48|5|LINE-A|MAIN|DIP|TEST|||G100 Initech|||", this.Fields());
 			Assert.Equal("1|1|1|2|4||3", this.Tags());
-			Assert.Equal("", this.Get<ListView>("lvSpec").Items[0].Text);
+			Assert.Empty(this.Get<ListView>("lvSpec").Items);
 		}
 
 		[Fact]
@@ -76,6 +76,15 @@ namespace mPMGWOmaintain.Tests
 			this.Open("Modify", "WO-0002");
 			Assert.Equal(Color.LightGoldenrodYellow, this.Get<TextBox>("txtBI").BackColor);
 			Assert.Equal("24", this.Get<TextBox>("txtBI").Text);
+		}
+
+		[Fact]
+		public void AnOrderWithoutThePackSpecItsRuleRequiresIsNotSaved()
+		{
+			this.Open("Modify", "WO-0002");
+			this.Click("btnSave");
+			Assert.Equal(new[] { "Pack Specification Cann''t Empty !!" }, this.Messages);
+			Assert.Equal(DialogResult.None, this.Form.DialogResult);
 		}
 	}
 }
