@@ -1173,8 +1173,8 @@ namespace mPMGWOmaintain
 				MKT.BaseObject.Datagram datagram = new MKT.BaseObject.Datagram();
 				this.p = new MKT.BaseObject.ParameterCollection();
 				this.p.CommandType = MKT.BaseObject.TCmdType.TextCmd;
-				// The picked value is matched against customer_code only. A pick from a name-only
-				// match finds nothing here and clears the customer.
+				// The picked value is the first column of the list, the customer code, so a row
+				// listed for its name is found by its code as well.
 				this.p.CommandText = "Select customerid, customer_code , Customer_name from entiredba.bs_customer where customer_code = :CODE ";
 				if (DisplayData.DBType == MKT.BaseObject.TDatabaseType.MSSQL || DisplayData.DBType == MKT.BaseObject.TDatabaseType.MSACCESS)
 				{
