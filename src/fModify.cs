@@ -666,7 +666,8 @@ namespace mPMGWOmaintain
 
 		/// <summary>
 		/// Checks the customer text as the combined "code name" form, which is how
-		/// btnQryCustomer_Click fills the box. Text typed in any other form fails here.
+		/// btnQryCustomer_Click fills the box. Text typed in any other form fails here. The
+		/// customer found gives the id for the save.
 		/// </summary>
 		private bool ChkCustomer()
 		{
@@ -694,6 +695,25 @@ namespace mPMGWOmaintain
 				MessageBox.Show(DisplayData.Language.Transmit("Customer Error !!", DisplayData.ModuleID));
 				return false;
 			}
+			// The checked customer's id is the one the save writes, as ChkPN does for the part.
+			string code = (datagram[0].Value as DataTable).Rows[0]["customer_code"].ToString();
+			datagram.ClearAllCollection();
+			this.p = new MKT.BaseObject.ParameterCollection();
+			this.p.CommandType = MKT.BaseObject.TCmdType.TextCmd;
+			this.p.CommandText = "Select customerid  From entiredba.bs_customer where customer_code = :CODE ";
+			if (DisplayData.DBType == MKT.BaseObject.TDatabaseType.MSSQL || DisplayData.DBType == MKT.BaseObject.TDatabaseType.MSACCESS)
+			{
+				this.p.CommandText = this.p.CommandText.Replace(':', '@');
+			}
+			this.p.Add<string>("CODE", MKT.BaseObject.TDirection.Input, code);
+			datagram.CreateCommand(this.p);
+			datagram = this.Socket.SendDatagram(datagram);
+			if (datagram.Tag == MKT.BaseObject.TResult.RTN_EXCEP)
+			{
+				MessageBox.Show(DisplayData.Language.Transmit(datagram.Exception[0].Message, DisplayData.ModuleID));
+				return false;
+			}
+			this.txtCustomer.Tag = (datagram[0].Value as DataTable).Rows[0]["customerid"].ToString();
 			return true;
 		}
 

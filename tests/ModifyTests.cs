@@ -60,11 +60,12 @@ namespace mPMGWOmaintain.Tests
 			this.Type("txtRemark", "changed");
 			this.Type("txtQty", "150");
 			this.Select("cmbLine", "LINE-B");
+			this.Type("txtCustomer", "C002 Globex");
 			this.Click("btnSave");
 			Assert.Empty(this.Messages);
 			Assert.Equal(DialogResult.OK, this.Form.DialogResult);
-			var row = Query("select remark, target_qty, input_producegroupid, workorder_status, input_qty, output_qty, input_processid from mes.rt_workorder where workorder = 'WO-0001'").Rows[0];
-			Assert.Equal("changed|150|2|Release|10|5|1", string.Join("|", row.ItemArray));
+			var row = Query("select remark, target_qty, input_producegroupid, workorder_status, input_qty, output_qty, input_processid, customerid from mes.rt_workorder where workorder = 'WO-0001'").Rows[0];
+			Assert.Equal("changed|150|2|Release|10|5|1|2", string.Join("|", row.ItemArray));
 			var log = Query("select remark, target_qty from mes.rt_workorder_log where workorder = 'WO-0001' order by modify_datetime");
 			Assert.Equal(2, log.Rows.Count);
 			Assert.Equal("changed|150", string.Join("|", log.Rows[1].ItemArray));
