@@ -777,10 +777,10 @@ namespace mPMGWOmaintain
 				this.txtSOP.Focus();
 				return false;
 			}
-			int num = -1;
+			int burnInTime = -1;
 			if (this.txtBI.BackColor == Color.LightGoldenrodYellow)
 			{
-				if (!int.TryParse(this.txtBI.Text, out num))
+				if (!int.TryParse(this.txtBI.Text, out burnInTime))
 				{
 					MessageBox.Show(DisplayData.Language.Transmit("Burn In Time Error !!", DisplayData.ModuleID));
 					this.txtBI.SelectAll();
@@ -788,7 +788,7 @@ namespace mPMGWOmaintain
 					return false;
 				}
 				// Zero is accepted, and only negative values are rejected.
-				if (num < 0)
+				if (burnInTime < 0)
 				{
 					MessageBox.Show(DisplayData.Language.Transmit("Burn In Time Error !!", DisplayData.ModuleID));
 					this.txtBI.SelectAll();
@@ -796,17 +796,17 @@ namespace mPMGWOmaintain
 					return false;
 				}
 			}
-			int num2 = -1;
+			int targetQty = -1;
 			if (this.txtQty.BackColor == Color.LightGoldenrodYellow)
 			{
-				if (!int.TryParse(this.txtQty.Text, out num2))
+				if (!int.TryParse(this.txtQty.Text, out targetQty))
 				{
 					MessageBox.Show(DisplayData.Language.Transmit("Target Quantity Error !!", DisplayData.ModuleID));
 					this.txtQty.SelectAll();
 					this.txtQty.Focus();
 					return false;
 				}
-				if (num2 < 0)
+				if (targetQty < 0)
 				{
 					MessageBox.Show(DisplayData.Language.Transmit("Target Quantity Error !!", DisplayData.ModuleID));
 					this.txtQty.SelectAll();
