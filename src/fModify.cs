@@ -518,12 +518,11 @@ namespace mPMGWOmaintain
 			{
 				this.p.CommandText = this.p.CommandText.Replace(':', '@');
 			}
-			string text = processname;
-			if (text.Substring(0, 1) == "*")
+			if (processname.Substring(0, 1) == "*")
 			{
-				text = text.Substring(1);
+				processname = processname.Substring(1);
 			}
-			this.p.Add<string>("PNAME", MKT.BaseObject.TDirection.Input, text);
+			this.p.Add<string>("PNAME", MKT.BaseObject.TDirection.Input, processname);
 			datagram.CreateCommand(this.p);
 			datagram = this.Socket.SendDatagram(datagram);
 			if (datagram.Tag == MKT.BaseObject.TResult.RTN_EXCEP)
