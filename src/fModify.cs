@@ -317,9 +317,9 @@ namespace mPMGWOmaintain
 			string cmdstr;
 			if (DisplayData.DBType == MKT.BaseObject.TDatabaseType.MSSQL || DisplayData.DBType == MKT.BaseObject.TDatabaseType.MSACCESS)
 			{
-				// SQL Server branch uses outer joins, and the Oracle branch uses the (+) form.
-				// Both need partid to match, so an order whose part row is gone yields no row and
-				// is reported as an error. Missing plan dates fall back to today.
+				// The SQL Server branch outer-joins every table. The Oracle branch uses the (+)
+				// form for all but the part, so there an order whose part row is gone yields no
+				// row and is reported as an error. Missing plan dates fall back to today.
 				cmdstr = "Select a.*, b.part_number, c.route_name, d.producegroup, e.process_name input_process, f.process_name output_process,( g.customer_code + ' ' + g.customer_name) customer, convert( nvarchar(10), isnull(a.plan_input_date,getdate() ), 112 ) planinput,convert( nvarchar(10), isnull(a.plan_output_date,getdate()), 112) planoutput, h.pack_spec, h.innerbox_capa, h.carton_capa, h.pallet_capa from mes.rt_workorder a left join entiredba.bs_partnumber b on a.partid = b.partid left join entiredba.bs_route c on a.routeid = c.routeid left join entiredba.bs_producegroup d on a.input_producegroupid = d.producegroupid left join entiredba.bs_process e on a.input_processid = e.processid left join entiredba.bs_process f on a.output_processid = f.processid left join entiredba.bs_customer g on a.customerid = g.customerid left join entiredba.bs_packspec h on a.packspecid = h.packspecid where a.siteid = @SITEID and a.workorder = @WO ";
 			}
 			else
