@@ -25,10 +25,6 @@ namespace mPMGWOmaintain
 
         public static string CODE;
 
-        /// <summary>
-        /// The SQL layout arrays below have the same order as the Oracle arrays but leave out
-        /// ROUTE_NAME, so they have eleven entries instead of twelve.
-        /// </summary>
         public static TDatabaseType DBType = TDatabaseType.ORACLE;
 
         //项目字段,orcale数据结构(中文)
@@ -65,6 +61,8 @@ namespace mPMGWOmaintain
         //显示项目的宽度
         public static int[] ColumnWidth = { 120, 120, 100, 120, 120, 120, 120, 120, 120, 120, 150, 150 };
 
+        // The SQL layout arrays below have the same order as the Oracle arrays but leave out
+        // ROUTE_NAME, so they have eleven entries instead of twelve.
         //项目字段,sql数据结构(中文)
         public static string[] ColumnHeader2 = {
                                         "Work Order",
