@@ -3,7 +3,12 @@
 # role and database mkt (password mkt), the orafce extension, the schema and the sample data.
 set -e
 cd "$(dirname "$0")"
-pg_ctlcluster 15 main start >/dev/null 2>&1 || true
+# A server killed without a shutdown leaves its socket lock, which pg_ctlcluster does not clear
+# and postgres refuses while the dead server's pid lingers: drop it when the cluster is down.
+if ! pg_lsclusters -h 15 main | grep -q online; then
+	rm -f /var/run/postgresql/.s.PGSQL.5432.lock
+	pg_ctlcluster 15 main start
+fi
 su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
 SELECT 'CREATE ROLE mkt LOGIN PASSWORD ''mkt''' WHERE NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'mkt')\gexec
 SELECT 'CREATE DATABASE mkt OWNER mkt' WHERE NOT EXISTS (SELECT FROM pg_database WHERE datname = 'mkt')\gexec
